@@ -35,8 +35,7 @@ namespace _4_CompositeFluentInterface
 
         public override string ToString()
         {
-            string str = string.Format("FirstName:{0}; LastName:{1}; Age:{2} \nCompany:{3}; Position:{4}; Salary:{5}", FirstName, LastName, Age, Company, Position, Salary);
-            return str;
+            return string.Format("FirstName:{0}; LastName:{1}; Age:{2} \nCompany:{3}; Position:{4}; Salary:{5}", FirstName, LastName, Age, Company, Position, Salary);
         }
     }
 
